@@ -42,7 +42,13 @@ namespace GoogleMobileAds.Api
 
 		public BannerView(string adUnitId, AdSize adSize, AdPosition position) { unitId = adUnitId; }
 
-		public void LoadAd(AdRequest request) { OnAdLoaded?.Invoke(this, EventArgs.Empty); }
+		// A banner shows itself once it has loaded, as the SDK's does.
+		public void LoadAd(AdRequest request)
+		{
+			OnAdLoaded?.Invoke(this, EventArgs.Empty);
+			Show();
+		}
+
 		public void Show() { Console.WriteLine("ad: banner " + unitId); }
 		public void Hide() { }
 	}

@@ -64,6 +64,8 @@ namespace UnityEngine
 
 		public static void Press(KeyCode key) { keys.Add(key); }
 
+		public static bool IsPlaceholder(GameObject go) { return go.placeholder; }
+
 		public static void Run(float seconds)
 		{
 			for (int i = 0; i < Math.Round(seconds / 0.02f) && !quit; i++) Step();
