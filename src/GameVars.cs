@@ -1281,8 +1281,8 @@ public class GameVars : MonoBehaviour
     #region dragon ball generator
     /// <summary>
     /// Rolls distances for seven drops offset by 20–45 m, or 185–195 m on the second call, and
-    /// forces 1–10 m on a first-game lucky roll or right after buying gun 27. Returns early if gun
-    /// 27 is locked.
+    /// forces 1–10 m on a first-game lucky roll or right after buying gun 27, then schedules a drop
+    /// at each. Returns early if gun 27 is locked.
     /// </summary>
     public void generate3DragonBall(bool isSecond)
     {
@@ -1319,7 +1319,12 @@ public class GameVars : MonoBehaviour
             dragonBull6 = 9;
             dragonBull7 = 10;
         }
-       
+        // Meters rise one a second, so each distance is the delay in seconds.
+        int[] dragonBulls = { dragonBull1, dragonBull2, dragonBull3, dragonBull4, dragonBull5, dragonBull6, dragonBull7 };
+        for (int i = 0; i <= dragonBulls.Length - 1; i++)
+        {
+            Invoke("generateDragonBull", dragonBulls[i]);
+        }
     }
 
    
@@ -2265,6 +2270,7 @@ public class GameVars : MonoBehaviour
         // reset() must run after Manager.instance.reset and before the repeating spawners start,
         // as it rebuilds ENEMY_ARRAY that generateEnemies reads.
         reset();
+        generate3DragonBall(false);
 
         deactivateMainMenuObjects();
         lorravelTools.disableEnableColliders2D(true, background);

@@ -72,8 +72,10 @@ public void showBannerAds(){
 }
 
    public void hideBannerAds(){
-        // This needs RequestBanner to have created bannerView first. Unlike showBannerAds, it has
-        // no GAME_HAS_ADS check.
+        // Like showBannerAds, it returns when ads are off, since RequestBanner then made no
+        // bannerView.
+        if (!Manager.instance.GAME_HAS_ADS)
+    return;
         bannerView.Hide();
     }
 

@@ -343,7 +343,7 @@ public class ShopManager : MonoBehaviour {
 		// The ownership key must match the one Start and showShopScreen read, including the
 		// shopSlot name.
 		SecurePrefs.SetInt(GameVars.instance.saveFileName + "slot"+guns[index].shopSlot.name,1);
-		SecurePrefs.SetInt(saveFileName + GameVars.instance.saveFileName + "save_isEnable"+index,1);
+		PlayerPrefs.SetInt(saveFileName + GameVars.instance.saveFileName + "save_isEnable"+index,1);
 		if(guns[index].isGunType){
 			guns[index].checkBox.gameObject.transform.parent.gameObject.SetActive(true);
 			guns[index].checkBox.gameObject.SetActive(true);
