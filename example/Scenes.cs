@@ -153,13 +153,13 @@ namespace Example
 			vars.bonustChestBox = chest;
 			vars.atomicBomb = Obj("atomicBomb", tag: "atomicBomb", active: false);
 			vars.atomicBomb.AddComponent<atomicBomb>();
-			Box(vars.atomicBomb, 2, 2, false);
+			Box(vars.atomicBomb, 2, 4, false);
 			vars.atomicBombRadiaton = Obj("atomicBombRadiaton", active: false);
 			radiation rad = vars.atomicBombRadiaton.AddComponent<radiation>();
 			rad.myCollider = Obj("radiationCollider", vars.atomicBombRadiaton, tag: "radiation");
 			Box(rad.myCollider, 40, 10, true);
-			vars.rashomonDefense = Obj("rashomonDefense", y: -1.6f, tag: "rashomon", active: false);
-			Box(vars.rashomonDefense, 2, 3, true);
+			vars.rashomonDefense = Obj("rashomonDefense", y: -1.6f, active: false);
+			Box(Obj("rashomonGate", vars.rashomonDefense, 4, 0, "rashomon"), 2, 3, true);
 			vars.mainMenuGameObject = Screen("mainMenuGameObject", true);
 			vars.fbAndCreditsButton = Screen("fbAndCreditsButton", true);
 			vars.loadingScreen = Screen("loadingScreen", true);
@@ -373,8 +373,8 @@ namespace Example
 				rocketObj.AddComponent<rocket>().isTripleRPG = name == "rocketRpg";
 				Box(rocketObj, 1, 0.5f, true);
 			}
-			Effect("explotion", 3, 3, "Untagged").AddComponent<explotion>();
-			Effect("bigExplotion", 6, 5, "Untagged").AddComponent<explotion>();
+			Effect("explotion", 3, 5, "Untagged").AddComponent<explotion>();
+			Effect("bigExplotion", 6, 7, "Untagged").AddComponent<explotion>();
 			Effect("MissleExplotion", 2.5f, 4, "b2Explotion").AddComponent<explotion>();
 			Effect("iceWave", 4, 4, "Untagged").AddComponent<iceWave>();
 			GameObject fireObj = Prefab("fireWave", 9, "fireWave");
@@ -450,7 +450,7 @@ namespace Example
 		static GameObject Bomb(string name)
 		{
 			GameObject go = Prefab(name, 6);
-			Body(go);
+			Body(go, 2);
 			Box(go, 0.5f, 0.5f, false);
 			return go;
 		}

@@ -33,16 +33,24 @@ static class Play
 	/// Shoots every quarter second as a player keeping enemies off would: press, the clip's fire
 	/// event, release, and the clip's event that walks on.
 	/// </summary>
-	public static void Fight(float seconds)
+	public static void Fight(float seconds, float every = 0.25f)
 	{
-		for (float t = 0; t < seconds; t += 0.25f)
+		for (float t = 0; t < seconds; t += every)
 		{
 			Do("tap Duterte fireGunDown");
 			Do("tap Duterte FIRE_WEAPON_GUN");
 			Do("tap Duterte fireGunUp");
 			Do("tap Duterte setWalkTrue");
-			Host.Run(0.25f);
+			Host.Run(every);
 		}
+	}
+
+	/// <summary>An enemy from the pool, placed at x.</summary>
+	public static Enemy Enemy(string name, float x)
+	{
+		GameObject go = ObjectPool.instance.GetObjectForType(name, true, Vector2.zero, 1, true, false);
+		lorravelTools.setGameObjectX(go, x);
+		return go.GetComponent<Enemy>();
 	}
 
 	/// <summary>Starts a run from the menu, past the help-call screen when it opens.</summary>

@@ -47,10 +47,12 @@ namespace UnityEngine
 		public bool isKinematic;
 		public float gravityScale = 1;
 		public float mass = 1;
-		internal float angularVelocity;
+		internal float angularVelocity, torque;
+		internal Vector2 force;
 
-		public void AddForce(Vector2 force) { velocity = velocity + force * (0.02f / mass); }
-		public void AddTorque(float torque) { angularVelocity += torque * 0.02f / mass; }
+		// Forces act at the next physics step, as Unity's do; a body switched off before then drops them.
+		public void AddForce(Vector2 force) { this.force = this.force + force; }
+		public void AddTorque(float torque) { this.torque += torque; }
 	}
 
 	public class Collider2D : Behaviour

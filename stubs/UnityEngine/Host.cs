@@ -206,11 +206,17 @@ namespace UnityEngine
 		{
 			foreach (Rigidbody2D rb in bodies.ToArray())
 			{
-				if (rb.isKinematic || !rb.gameObject.hierActive) continue;
+				Vector2 force = rb.force;
+				rb.force = Vector2.zero;
+				if (rb.isKinematic || !rb.gameObject.hierActive) { rb.torque = 0; continue; }
+				rb.velocity = rb.velocity + force * (0.02f / rb.mass);
+				rb.angularVelocity += rb.torque * 0.02f / rb.mass;
+				rb.torque = 0;
 				rb.velocity.y -= 9.81f * rb.gravityScale * 0.02f;
 				Transform t = rb.transform;
 				t.position = t.position + (Vector3)(rb.velocity * 0.02f);
 				t.rotation = Quaternion.Euler(new Vector3(0, 0, t.rotation.eulerAngles.z + rb.angularVelocity * 0.02f));
+				Land(rb);
 			}
 			List<Collider2D> live = colliders.Where(c => c.enabled && c.gameObject.hierActive).ToList();
 			HashSet<(Collider2D, Collider2D)> now = new HashSet<(Collider2D, Collider2D)>();
@@ -226,6 +232,24 @@ namespace UnityEngine
 				string message = trigger ? (before.Contains((a, b)) ? "OnTriggerStay2D" : "OnTriggerEnter2D") : "OnCollisionEnter2D";
 				Touch(a, b, message, trigger);
 				Touch(b, a, message, trigger);
+			}
+		}
+
+		/// <summary>A falling body that comes down on a solid collider without a body of its own stops on top of it.</summary>
+		static void Land(Rigidbody2D rb)
+		{
+			Collider2D own = rb.GetComponent<Collider2D>();
+			if (own == null || !own.enabled || own.isTrigger || rb.velocity.y >= 0) return;
+			float half = Math.Abs(own.extent.y * rb.transform.lossyScale.y) / 2;
+			foreach (Collider2D c in colliders)
+			{
+				if (c == own || !c.enabled || c.isTrigger || !c.gameObject.hierActive || c.GetComponent<Rigidbody2D>() != null || !own.Overlaps(c)) continue;
+				float top = c.transform.position.y + Math.Abs(c.extent.y * c.transform.lossyScale.y) / 2;
+				if (rb.transform.position.y < c.transform.position.y) continue;
+				rb.transform.position = new Vector3(rb.transform.position.x, top + half - 0.01f, rb.transform.position.z);
+				rb.velocity = Vector2.zero;
+				rb.angularVelocity = 0;
+				return;
 			}
 		}
 
