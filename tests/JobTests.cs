@@ -152,11 +152,6 @@ public class JobTests
 		Assert.False(GameVars.instance.gameOverUIscreen.activeSelf);
 		Assert.Equal(0, Host.exceptions);
 	}
-}
-
-public class JobTests2
-{
-	static string Text(Text text) { return text.text; }
 
 	[Fact]
 	public void TheBossComesItsLifeBarDropsAndItsDeathRestoresTheRun()

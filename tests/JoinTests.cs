@@ -47,6 +47,7 @@ public class JoinTests
 		Play.Do("tap InAppPurchase Purchase buy_set_1");
 		Play.Run(2);
 		Sdkbox.IAP.paid = false;
+		Assert.Equal(3000, Manager.instance.TATAY_BADGE);
 		Play.Start(save);
 		Play.Do("tap GameVars showStatsScreen");
 		Assert.False(Manager.instance.GAME_HAS_ADS);
