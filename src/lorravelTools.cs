@@ -133,27 +133,22 @@ public static class lorravelTools {
 
 	#region shuffles
 	public static void RandomizeIntArray(int[] arr){
-		for(int i = arr.Length - 1; i > 0; i--){
-			int r = Random.Range(0, i + 1);
-			int temp = arr[i];
-			arr[i] = arr[r];
-			arr[r] = temp;
-		}
+		shuffle(arr);
 	}
 
 	public static void RandomizeIntArrayList(List<int> arr){
-		for(int i = arr.Count - 1; i > 0; i--){
-			int r = Random.Range(0, i + 1);
-			int temp = arr[i];
-			arr[i] = arr[r];
-			arr[r] = temp;
-		}
+		shuffle(arr);
 	}
 
 	public static void RandomizeStringArrayList(List<string> arr){
+		shuffle(arr);
+	}
+
+	// Fisher-Yates: every item stays, in a random order.
+	static void shuffle<T>(IList<T> arr){
 		for(int i = arr.Count - 1; i > 0; i--){
 			int r = Random.Range(0, i + 1);
-			string temp = arr[i];
+			T temp = arr[i];
 			arr[i] = arr[r];
 			arr[r] = temp;
 		}

@@ -127,6 +127,11 @@ public class JobTests
 		Play.Fight(13);
 		Assert.True(GameVars.instance.starCount >= 1);
 		Assert.Equal(GameVars.instance.starCount, Manager.instance.TATAY_BADGE);
+		int coins = GameVars.instance.starCount;
+		GameVars.instance.meters = 900;
+		GameVars.instance.genStar();
+		Play.Fight(5);
+		Assert.Equal(coins + 7, GameVars.instance.starCount);
 		Assert.Equal(0, Host.exceptions);
 	}
 

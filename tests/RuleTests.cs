@@ -154,6 +154,11 @@ public class RuleTests
 		thief.minusLife(bullet);
 		Assert.True(thief.isDead);
 
+		lorravelTools.setGameObjectY(bullet, 0);
+		for (int i = 0; i < 6; i++) Play.Enemy("enemyThief", 10).minusLife(bullet);
+		Assert.True(vars.st_headShots > 0);
+		Assert.Equal(vars.st_headShots, Missions.instance.mission_headshots);
+
 		Manager.instance.bigBoss.SetActive(true);
 		Enemy boss = Manager.instance.bigBoss.GetComponent<Enemy>();
 		float full = boss.life;
