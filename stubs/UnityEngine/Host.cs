@@ -297,7 +297,11 @@ namespace UnityEngine
 		static void Run(MonoBehaviour b, string name, params object[] args)
 		{
 			MethodInfo method = Methods(b.GetType(), name).FirstOrDefault(m => m.GetParameters().Length >= args.Length && m.GetParameters().Count(p => !p.HasDefaultValue) <= args.Length);
-			if (method == null) return;
+			if (method == null)
+			{
+				if (Methods(b.GetType(), name).Length > 0) Debug.LogError("Failed to call function " + name + " of class " + b.GetType().Name + ": the parameters do not fit.");
+				return;
+			}
 			ParameterInfo[] ps = method.GetParameters();
 			object[] values = new object[ps.Length];
 			for (int i = 0; i < ps.Length; i++)
