@@ -171,6 +171,9 @@ namespace Example
 			manager.meterTxt = Label("meterTxt", "", true);
 			manager.bigBoss = Boss();
 			manager.bonusWeapon = BonusWeapon();
+			manager.bonusMiriam = HelperItem("bonusMiriam");
+			manager.bonusBato = HelperItem("bonusBato");
+			manager.bonusCayatano = HelperItem("bonusCayatano");
 			manager.helpCallScreenGameObj = Obj("helpCallScreen", active: false);
 			manager.helpCallScreenGameObj.AddComponent<helpCallScreen>();
 			manager.helpCallButtonUI = new[] { HelpCall("cayatano", managerObj, "cayatanoHelpCallReady"), HelpCall("bato", managerObj, "duterteHelpCallReady"), HelpCall("b2Bomber", managerObj, "b2BomberHelpCallReady") };
@@ -206,6 +209,16 @@ namespace Example
 			Obj("hulkAnimation").AddComponent<hulkAnimation>();
 			Obj("zombieEatSoundGameOvefr").AddComponent<zombieEatSoundGameOvefr>();
 			Obj("wife").AddComponent<wife>();
+			// Scene dressing that only moves, turns, pulses or hides itself.
+			Obj("MoveX").AddComponent<MoveX>();
+			Obj("MoveY").AddComponent<MoveY>();
+			Obj("moveY1").AddComponent<moveY1>();
+			Obj("rotateMe").AddComponent<rotateMe>().speed = 1;
+			Obj("wiggleAnim").AddComponent<wiggleAnim>();
+			Obj("bombHider").AddComponent<bombHider>();
+			Obj("showOnce", active: false).AddComponent<showOnce>().save_key = "showOnce";
+			Obj("DisableOnSeconds").AddComponent<DisableOnSeconds>().sec = 3;
+			Obj("poolGMParent", Obj("poolGMParentHolder")).AddComponent<poolGMParent>();
 
 			shop.plusBadge = Screen("plusBadge", false);
 			shop.plusBadge.AddComponent<Animator>();
@@ -233,6 +246,13 @@ namespace Example
 			boss.mySpriteAnimation = Sprite(go);
 			boss.bigBossMeterFill = Obj("bigBossMeterFill", Obj("bigBossMeter", active: false));
 			boss.bigBossLifeMeter = Enumerable.Range(1, 8).Select(i => Obj("bigBossLifeMeter" + i, active: false)).ToArray();
+			return go;
+		}
+
+		static GameObject HelperItem(string name)
+		{
+			GameObject go = Obj(name, active: false);
+			go.AddComponent<BonusHelpcall>().mainSpeed = -0.3f;
 			return go;
 		}
 
