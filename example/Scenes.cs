@@ -136,6 +136,7 @@ namespace Example
 			Box(hero, 1, 2.5f, true);
 			GameObject gunPoint = Obj("gunPoint", hero, 1.2f, 0.3f);
 			GameObject capPoint = Obj("capPoint", hero, 0, 0.3f);
+			Obj("bulletPinPointUzi", hero, 0, 0.3f, "bulletPinPointUzi");
 			duterte.hitTestChainsaw = Obj("hitTestChainsaw", hero, 1, 0, "chainsaw");
 			Box(duterte.hitTestChainsaw, 1, 2, true);
 			Box(Obj("hitTestRashomon", hero, 2.5f, 0, "hitTestRashomon"), 1, 2.5f, true);
