@@ -159,12 +159,14 @@ namespace UnityEngine
 		static void Forget(GameObject go)
 		{
 			objects.Remove(go);
-			foreach (Component c in go.components)
-			{
-				if (c is MonoBehaviour b) behaviours.Remove(b);
-				if (c is Collider2D col) colliders.Remove(col);
-				if (c is Rigidbody2D rb) bodies.Remove(rb);
-			}
+			foreach (Component c in go.components) Forget(c);
+		}
+
+		static void Forget(Component c)
+		{
+			if (c is MonoBehaviour b) behaviours.Remove(b);
+			if (c is Collider2D col) colliders.Remove(col);
+			if (c is Rigidbody2D rb) bodies.Remove(rb);
 		}
 
 		/// <summary>Brings the lifecycle in step with activation: Awake the first time, then OnEnable, or OnDisable.</summary>
@@ -307,7 +309,7 @@ namespace UnityEngine
 			for (int i = 0; i < ps.Length; i++)
 			{
 				if (i >= args.Length) values[i] = ps[i].HasDefaultValue ? ps[i].DefaultValue : null;
-				else if (args[i] is IConvertible && ps[i].ParameterType != args[i].GetType() && !ps[i].ParameterType.IsInstanceOfType(args[i]))
+				else if (args[i] is IConvertible && !ps[i].ParameterType.IsInstanceOfType(args[i]))
 					values[i] = Convert.ChangeType(args[i], ps[i].ParameterType, System.Globalization.CultureInfo.InvariantCulture);
 				else values[i] = args[i];
 			}
@@ -469,9 +471,8 @@ namespace UnityEngine
 			{
 				c.destroyed = true;
 				c.gameObject.components.Remove(c);
-				if (c is MonoBehaviour b) { b.CancelInvoke(); behaviours.Remove(b); }
-				if (c is Collider2D col) colliders.Remove(col);
-				if (c is Rigidbody2D rb) bodies.Remove(rb);
+				(c as MonoBehaviour)?.CancelInvoke();
+				Forget(c);
 			}
 		}
 
