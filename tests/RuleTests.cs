@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Threading.Tasks;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -127,6 +128,14 @@ public class RuleTests
 			vars.generateEnemyAdict();
 			Assert.Equal(before + 1, Count(instead));
 		}
+
+		// On the motorcycle-only list, a motorcycle that cools down asks for the next spawn at once,
+		// which may be itself again: the run goes on, one ask a frame.
+		vars.meters = 30;
+		vars.SET_ENEMY_ARRAY(0, 1, 0, 0);
+		vars.generateEnemyMotorAtATime();
+		vars.generateEnemyMotorAtATime();
+		Assert.True(Task.Run(() => Play.Run(1)).Wait(10000));
 		Assert.Equal(0, Host.exceptions);
 	}
 

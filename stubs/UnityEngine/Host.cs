@@ -18,6 +18,8 @@ namespace UnityEngine
 			internal double due;
 			internal float rate;
 			internal bool cancelled;
+			internal long frame;
+			internal Action action;
 		}
 
 		public static readonly List<GameObject> objects = new List<GameObject>();
@@ -29,8 +31,8 @@ namespace UnityEngine
 		static readonly Dictionary<(Type, string), MethodInfo[]> methods = new Dictionary<(Type, string), MethodInfo[]>();
 		static PriorityQueue<Call, (double, long)> queue = new PriorityQueue<Call, (double, long)>();
 		static HashSet<(Collider2D, Collider2D)> contacts = new HashSet<(Collider2D, Collider2D)>();
-		static bool building;
-		static long seq;
+		static bool building, invoking;
+		static long seq, frames;
 		static double fixedAccum;
 		static int pendingLevel = -1;
 
@@ -84,9 +86,15 @@ namespace UnityEngine
 				Physics();
 			}
 			Each("Update");
+			// A call scheduled while this frame's invokes run waits for the next frame, as in Unity.
+			frames++;
+			invoking = true;
+			List<Call> next = new List<Call>();
 			while (queue.TryPeek(out Call call, out (double due, long) at) && at.due <= gameTime + 1e-9)
 			{
 				queue.Dequeue();
+				if (call.frame == frames) { next.Add(call); continue; }
+				if (call.action != null) { call.action(); continue; }
 				if (call.cancelled || call.target.destroyed) continue;
 				if (Methods(call.target.GetType(), call.method).Length == 0)
 					Debug.LogError("Trying to Invoke method: " + call.target.GetType().Name + "." + call.method + " couldn't be called.");
@@ -99,6 +107,8 @@ namespace UnityEngine
 				}
 				else call.target.invokes.Remove(call);
 			}
+			invoking = false;
+			foreach (Call call in next) queue.Enqueue(call, (call.due, seq++));
 			keys.Clear();
 			if (pendingLevel >= 0)
 			{
@@ -265,9 +275,15 @@ namespace UnityEngine
 
 		internal static void Schedule(MonoBehaviour b, string method, float time, float rate)
 		{
-			Call call = new Call { target = b, method = method, due = gameTime + time, rate = rate };
+			Call call = new Call { target = b, method = method, due = gameTime + time, rate = rate, frame = invoking ? frames : 0 };
 			b.invokes.Add(call);
 			queue.Enqueue(call, (call.due, seq++));
+		}
+
+		/// <summary>Runs an action after the given game time, as Invoke does for a method.</summary>
+		internal static void After(float time, Action action)
+		{
+			queue.Enqueue(new Call { action = action, due = gameTime + time, frame = invoking ? frames : 0 }, (gameTime + time, seq++));
 		}
 
 		internal static void Cancel(Call call)
