@@ -137,6 +137,7 @@ namespace Example
 			GameObject gunPoint = Obj("gunPoint", hero, 1.2f, 0.3f);
 			GameObject capPoint = Obj("capPoint", hero, 0, 0.3f);
 			Obj("bulletPinPointUzi", hero, 0, 0.3f, "bulletPinPointUzi");
+			duterte.ghostGenPnt = Obj("ghostGenPnt", hero, 1.2f, 0.3f);
 			duterte.hitTestChainsaw = Obj("hitTestChainsaw", hero, 1, 0, "chainsaw");
 			Box(duterte.hitTestChainsaw, 1, 2, true);
 			Box(Obj("hitTestRashomon", hero, 2.5f, 0, "hitTestRashomon"), 1, 2.5f, true);
@@ -175,15 +176,18 @@ namespace Example
 			manager.bonusMiriam = HelperItem("bonusMiriam");
 			manager.bonusBato = HelperItem("bonusBato");
 			manager.bonusCayatano = HelperItem("bonusCayatano");
-			manager.helpCallScreenGameObj = Obj("helpCallScreen", active: false);
+			manager.helpCallScreenGameObj = Screen("helpCallScreen", false);
 			manager.helpCallScreenGameObj.AddComponent<helpCallScreen>();
 			manager.helpCallButtonUI = new[] { HelpCall("cayatano", managerObj, "cayatanoHelpCallReady"), HelpCall("bato", managerObj, "duterteHelpCallReady"), HelpCall("b2Bomber", managerObj, "b2BomberHelpCallReady") };
 			manager.dragonBallStats = new Manager.DragonBallStat { balls = Enumerable.Range(1, 7).Select(i => Obj("dragonBall" + i, active: false)).ToArray() };
 
 			// The helpers.
-			GameObject batoObj = Obj("ronaldBato");
+			GameObject batoObj = Obj("ronaldBato", x: -2, y: -1.82f);
 			ronaldBato bato = batoObj.AddComponent<ronaldBato>();
-			batoObj.AddComponent<batoShoot>();
+			batoShoot batoGun = batoObj.AddComponent<batoShoot>();
+			batoGun.pinPoint = Obj("pinPoint", batoObj, 1.2f, 0.3f);
+			batoGun.bulletCapGenPnt = Obj("bulletCapGenPnt", batoObj, 0, 0.3f);
+			bato.grenadePnt = Obj("grenadePnt", batoObj, 0, 0.3f);
 			bato.entrance = Obj("entrance", batoObj, active: false);
 			bato.entrance.AddComponent<Animator>();
 			MiriamFireball miriam = Obj("MiriamFireball", x: -1, y: -1.6f).AddComponent<MiriamFireball>();
@@ -346,10 +350,10 @@ namespace Example
 		/// <summary>Every prefab the pool is asked for by name, with the parts its script reads.</summary>
 		static IEnumerable<GameObject> PoolPrefabs()
 		{
-			EnemyPrefab("enemyThief", 3, -0.05f);
-			EnemyPrefab("enemyAdict", 4, -0.05f).isAdictEnemy = true;
-			EnemyPrefab("enemyKiller", 6, -0.05f);
-			EnemyPrefab("enemyMato", 5, -0.08f).isMotorCycle = true;
+			EnemyPrefab("enemyThief", 3, -0.05f, "thiefDead", "ghostZom1");
+			EnemyPrefab("enemyAdict", 4, -0.05f, "adictDead", "ghostZomEat").isAdictEnemy = true;
+			EnemyPrefab("enemyKiller", 6, -0.05f, "killerDead", "ghostZomBoxer");
+			EnemyPrefab("enemyMato", 5, -0.08f, "matobatoDead", "ghostZomFast").isMotorCycle = true;
 			foreach (string head in new[] { "head_thief", "head_drug", "head_killer", "head_mato" })
 				Body(Prefab(head, 4)).gameObject.AddComponent<head>();
 
@@ -429,7 +433,11 @@ namespace Example
 			return prefabs;
 		}
 
-		static Enemy EnemyPrefab(string name, float life, float speed)
+		/// <summary>
+		/// An enemy whose death and ghost clips end with the event that hands it back to the pool.
+		/// The ghost clip outlasts Enemy.removeGhost, which pools the ghost at 1.33 s.
+		/// </summary>
+		static Enemy EnemyPrefab(string name, float life, float speed, string dead, string ghost)
 		{
 			GameObject go = Prefab(name, 20, "enemy", -1.6f);
 			Enemy enemy = go.AddComponent<Enemy>();
@@ -437,9 +445,15 @@ namespace Example
 			enemy.speed = speed;
 			Box(go, 1.5f, 2.5f, false);
 			enemy.mySpriteAnimation = Sprite(go);
+			enemy.mySpriteAnimation.clips = new[] { Clip(dead, 1, "reset"), Clip(ghost, 1.5f, "reset") };
 			enemy.mySpriteAnimation.gameObject.AddComponent<EnemyAnimation>().enemy = enemy;
 			enemy.headPnt = Obj("headPnt", go, 0, 0.8f);
 			return enemy;
+		}
+
+		static AnimationClip Clip(string name, float time, string functionName)
+		{
+			return new AnimationClip { name = name, events = new[] { new AnimationEvent { time = time, functionName = functionName } } };
 		}
 
 		static void Shell(string name, bool shotgun)

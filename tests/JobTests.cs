@@ -193,7 +193,7 @@ public class JobTests
 		Assert.True(GameVars.instance.kills > kills);
 		Assert.False(CayatanoHulk.instance.cayatanoIsHulk || CayatanoHulk.instance.isAttacking);
 
-		Play.Enemy("enemyThief", 4);
+		Play.Enemy("enemyThief", 7);
 		kills = GameVars.instance.kills;
 		Play.Do("tap MiriamFireball summon");
 		Assert.True(GameVars.instance.HELP_CALL_IS_ATTACKING);
@@ -202,13 +202,23 @@ public class JobTests
 		Assert.False(GameVars.instance.HELP_CALL_IS_ATTACKING);
 		Assert.Equal(0.1f, GameVars.instance.groundSpeed);
 
-		Enemy motor = Play.Enemy("enemyMato", 1);
 		Play.Do("tap ronaldBato attackNow");
 		Play.Run(1.5f);
 		Assert.True(ronaldBato.instance.batoIsAttacking);
+		Enemy near = Play.Enemy("enemyThief", 1.5f);
+		Play.Do("tap ronaldBato shootBato");
+		Play.Run(0.1f);
+		Assert.True(near.isDead);
+		Enemy motor = Play.Enemy("enemyMato", 1);
+		Play.Run(0.1f);
 		Play.Do("tap ronaldBato shootBato");
 		Assert.True(motor.isDead);
-		Play.Run(15);
+		// Bato's clip shoots on until he leaves, once fewer than four enemies are left.
+		for (int shot = 0; shot < 60 && ronaldBato.instance.batoIsAttacking; shot++)
+		{
+			Play.Do("tap ronaldBato shootBato");
+			Play.Run(0.3f);
+		}
 		Assert.False(ronaldBato.instance.batoIsAttacking);
 		Assert.False(GameVars.instance.HELP_CALL_IS_ATTACKING);
 
@@ -255,9 +265,12 @@ public class JobTests
 	{
 		Play.Start();
 		Play.StartRun();
-		// The boss would take every hit; this test is about the weapons.
+		// The boss would take every hit, and other enemies would keep the chainsaw on; this test is
+		// about the weapons and the enemies it places.
 		GameVars.instance.CancelInvoke("generateBigBoss");
+		GameVars.instance.CancelInvoke("generateEnemies");
 		Duterte hero = GameVars.instance.duterte;
+		hero.cancelGenBonusWeapon();
 		int kills = GameVars.instance.kills;
 		void fire(int gun, float[] at, params string[] events)
 		{
@@ -273,9 +286,19 @@ public class JobTests
 		}
 		float[] near = { 4 }, landing = { 6, 7.5f, 9 };
 		fire(2, new[] { 0.5f });
+		Assert.False(GameVars.instance.IS_CHAIN_SAW);
+		Assert.True(Manager.instance.bonusWeapon.activeSelf);
 		foreach (int gun in new[] { 4, 7, 8, 14, 11 }) fire(gun, near, "fireGunDown", "FIRE_WEAPON_GUN");
 		fire(16, near, "fireGunDown");
-		foreach (int bomb in new[] { 12, 13, 21 }) fire(bomb, landing, "fireGunDown", "THROW_BOMB");
+		// A bomb's blast, fire or ice stays where it lands; enemies are placed in it.
+		foreach ((int bomb, string blast) in new[] { (12, "explotion"), (13, "fireWave"), (21, "iceWave") })
+		{
+			hero.setWeaponPropertiesAndEquipWpn(bomb);
+			Play.Do("tap Duterte fireGunDown");
+			Play.Do("tap Duterte THROW_BOMB");
+			for (int wait = 0; wait < 50 && Play.Active(blast).Length == 0; wait++) Play.Run(0.1f);
+			fire(bomb, new[] { Play.Active(blast)[0].transform.position.x });
+		}
 		fire(23, landing, "fireGunDown");
 		fire(27, landing, "fireGunDown", "KAME_HAME_WAVE");
 		hero.setWeaponPropertiesAndEquipWpn(28);

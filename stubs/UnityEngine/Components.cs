@@ -1,6 +1,7 @@
 // Stand-in for the Unity engine's built-in components: audio, animation, sprites and plain 2D
-// physics. They only keep state; nothing is heard or drawn.
+// physics. They keep state, and the Animator sends its clips' events; nothing is heard or drawn.
 using System;
+using System.Linq;
 
 namespace UnityEngine
 {
@@ -20,13 +21,37 @@ namespace UnityEngine
 		public void PlayOneShot(AudioClip clip, float volumeScale = 1) { lastOneShot = clip; }
 	}
 
+	public class AnimationEvent
+	{
+		public float time;
+		public string functionName;
+	}
+
+	/// <summary>The clip a state of the same name plays, with the events the scene gives it.</summary>
+	public class AnimationClip : Object
+	{
+		public AnimationEvent[] events = new AnimationEvent[0];
+	}
+
 	public class Animator : Behaviour
 	{
 		public float speed = 1;
 		public string state;
+		public AnimationClip[] clips = new AnimationClip[0];
+		int plays;
 
-		public void Play(string stateName) { state = stateName; }
-		public void Play(string stateName, int layer, float normalizedTime) { state = stateName; }
+		/// <summary>Each event of the state's clip is sent to this object at its time, unless another state is played first or the object is off by then.</summary>
+		public void Play(string stateName)
+		{
+			state = stateName;
+			int play = ++plays;
+			AnimationClip clip = clips.FirstOrDefault(c => c.name == stateName);
+			if (clip == null) return;
+			foreach (AnimationEvent e in clip.events)
+				Host.After(e.time, () => { if (plays == play && this && gameObject.activeInHierarchy) Host.Send(gameObject, e.functionName, new object[0]); });
+		}
+
+		public void Play(string stateName, int layer, float normalizedTime) { Play(stateName); }
 		public void StopPlayback() { }
 	}
 
