@@ -33,7 +33,7 @@ namespace Example
 
 		public static bool IsScreen(GameObject go)
 		{
-			return screens.Contains(go) || (Host.IsPlaceholder(go) && go.GetComponentsInChildren<Component>(true).Length == 1);
+			return screens.Contains(go) || (Host.IsPlaceholder(go) && go.GetComponentsInChildren<Component>(true).Count(c => !(c is iTween)) == 1);
 		}
 
 		static GameObject Obj(string name, GameObject parent = null, float x = 0, float y = 0, string tag = "Untagged", bool active = true)

@@ -420,6 +420,11 @@ public class JobTests
 		Assert.False(loading.activeSelf);
 		Assert.Equal(0, Manager.instance.TATAY_BADGE);
 		Assert.True(Manager.instance.GAME_HAS_ADS);
+		Play.Do("tap InAppPurchase Refresh");
+		Play.Do("tap InAppPurchase Restore");
+		Play.Run(1);
+		Assert.Contains("Product: buy_set_3", Play.Printed);
+		Assert.Contains("onRestoreComplete", Play.Printed);
 		Play.Do("online false");
 		Play.Do("tap InAppPurchase Purchase buy_set_1");
 		Assert.True(Manager.instance.noInternetScreen.activeSelf);

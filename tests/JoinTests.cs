@@ -45,9 +45,10 @@ public class JoinTests
 		string save = Play.Start();
 		Sdkbox.IAP.paid = true;
 		Play.Do("tap InAppPurchase Purchase buy_set_1");
+		Play.Do("tap InAppPurchase Purchase buy_set_3");
 		Play.Run(2);
 		Sdkbox.IAP.paid = false;
-		Assert.Equal(3000, Manager.instance.TATAY_BADGE);
+		Assert.Equal(28000, Manager.instance.TATAY_BADGE);
 		Play.Start(save);
 		Play.Do("tap GameVars showStatsScreen");
 		Assert.False(Manager.instance.GAME_HAS_ADS);

@@ -2,6 +2,7 @@
 // service: every purchase answers unpaid (onFailure); only a test's own call to IAP.paid switches
 // it to paid. Answers reach the callbacks by name on its own GameObject a moment later, as the
 // store's would.
+using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 
@@ -20,8 +21,7 @@ namespace Sdkbox
 
 		public ProductDescription[] products;
 
-		string answer;
-		object[] answerArgs;
+		readonly Queue<(string callback, object[] args)> answers = new Queue<(string callback, object[] args)>();
 
 		Product find(string name)
 		{
@@ -31,14 +31,14 @@ namespace Sdkbox
 
 		void later(string callback, params object[] args)
 		{
-			answer = callback;
-			answerArgs = args;
+			answers.Enqueue((callback, args));
 			Invoke("reply", 0.1f);
 		}
 
 		void reply()
 		{
-			Host.Send(gameObject, answer, answerArgs);
+			(string callback, object[] args) answer = answers.Dequeue();
+			Host.Send(gameObject, answer.callback, answer.args);
 		}
 
 		public void getProducts()
