@@ -108,7 +108,7 @@ namespace UnityEngine
 				else call.target.invokes.Remove(call);
 			}
 			invoking = false;
-			foreach (Call call in next) queue.Enqueue(call, (call.due, seq++));
+			foreach (Call call in next) Enqueue(call);
 			keys.Clear();
 			if (pendingLevel >= 0)
 			{
@@ -275,15 +275,18 @@ namespace UnityEngine
 
 		internal static void Schedule(MonoBehaviour b, string method, float time, float rate)
 		{
-			Call call = new Call { target = b, method = method, due = gameTime + time, rate = rate, frame = invoking ? frames : 0 };
+			Call call = new Call { target = b, method = method, due = gameTime + time, rate = rate };
 			b.invokes.Add(call);
-			queue.Enqueue(call, (call.due, seq++));
+			Enqueue(call);
 		}
 
 		/// <summary>Runs an action after the given game time, as Invoke does for a method.</summary>
-		internal static void After(float time, Action action)
+		internal static void After(float time, Action action) { Enqueue(new Call { action = action, due = gameTime + time }); }
+
+		static void Enqueue(Call call)
 		{
-			queue.Enqueue(new Call { action = action, due = gameTime + time, frame = invoking ? frames : 0 }, (gameTime + time, seq++));
+			call.frame = invoking ? frames : 0;
+			queue.Enqueue(call, (call.due, seq++));
 		}
 
 		internal static void Cancel(Call call)
