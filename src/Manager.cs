@@ -443,7 +443,7 @@ public class Manager : MonoBehaviour {
 
 				// The delay is a fraction of the current gun's magazine size: 0.33 at 100 or more,
 				// else 0.25. A 40-round gun waits 10 seconds.
-				if (GameVars.instance.magazine >= 100){
+				if (ShopManager.instance.guns[GameVars.instance.weaponKind].magazine >= 100){
 					delay = ShopManager.instance.guns[GameVars.instance.weaponKind].magazine * .33f;
 				}else{
 					delay = ShopManager.instance.guns[GameVars.instance.weaponKind].magazine * .25f;
@@ -451,7 +451,7 @@ public class Manager : MonoBehaviour {
 
 				// The later checks run in order, so each fixed weapon value overrides the earlier
 				// ones. Sniper wins over bazooka, bazooka over bomb.
-				if(GameVars.instance.magazine >= 120){
+				if(ShopManager.instance.guns[GameVars.instance.weaponKind].magazine >= 120){
 					delay = 70;
 				}
 

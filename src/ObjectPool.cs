@@ -76,8 +76,11 @@ public class ObjectPool : MonoBehaviour {
 					
 					return pooledObject;
 				} else if (!onlyPooled) {
-					// A fresh instance comes back with no position, gold or tag applied.
-					return Instantiate(objectPrefabs[i]) as GameObject;
+					// A fresh instance comes back with no position, gold or tag applied, under the
+					// prefab's name so PoolObject can take it back.
+					GameObject newObj = Instantiate(objectPrefabs[i]) as GameObject;
+					newObj.name = objectPrefabs[i].name;
+					return newObj;
 				}
 				
 				break;

@@ -91,6 +91,12 @@ public class helpCallScreen : MonoBehaviour
 			harangSlot3.SetActive(false);
 			usedbox3.SetActive(false);
 		}
+
+		// Miriam has no used box, but a saved pick still counts toward the two.
+		if(SecurePrefs.GetInt("miriamUsed"+ GameVars.instance.saveFileName) == 1)
+		{
+			selectedInt ++;
+		}
 		
 		
 		
@@ -200,8 +206,8 @@ public class helpCallScreen : MonoBehaviour
 		SoundSystem.instance.playAudioClip(SoundSystem.instance.sound_buyShop, 1f);
 
 
-		// If the remaining badges cannot cover one of the other helpers, the screen is skipped.
-		if(Manager.instance.TATAY_BADGE <  batoPrice || Manager.instance.TATAY_BADGE < cayatanoPrice)
+		// If the remaining badges cover neither of the other helpers, the screen is skipped.
+		if(Manager.instance.TATAY_BADGE <  batoPrice && Manager.instance.TATAY_BADGE < cayatanoPrice)
 			Manager.instance.skipHelpCallScreen();
 		
 	}
@@ -239,7 +245,7 @@ public class helpCallScreen : MonoBehaviour
 		SoundSystem.instance.playAudioClip(SoundSystem.instance.sound_buyShop, 1f);
 
 		// The same early skip as for Miriam, checked against the other two prices.
-		if(Manager.instance.TATAY_BADGE <  miriamPrice || Manager.instance.TATAY_BADGE < cayatanoPrice)
+		if(Manager.instance.TATAY_BADGE <  miriamPrice && Manager.instance.TATAY_BADGE < cayatanoPrice)
 			Manager.instance.skipHelpCallScreen();
 		
 	}
@@ -277,7 +283,7 @@ public class helpCallScreen : MonoBehaviour
 		SoundSystem.instance.playAudioClip(SoundSystem.instance.sound_buyShop, 1f);
 
 
-		if(Manager.instance.TATAY_BADGE <  batoPrice || Manager.instance.TATAY_BADGE < miriamPrice)
+		if(Manager.instance.TATAY_BADGE <  batoPrice && Manager.instance.TATAY_BADGE < miriamPrice)
 			Manager.instance.skipHelpCallScreen();
 		
 	}

@@ -146,6 +146,7 @@ public class ronaldBato : MonoBehaviour {
 		iTween.StopByName("bato");
 		CancelInvoke("barilBato");
 		CancelInvoke("stopBato");
+		CancelInvoke("unDone");
 		lorravelTools.setGameObjectY(entrance,15f,true);
 		bodySprite.gameObject.SetActive(false);
 		armSprite.gameObject.SetActive(false);

@@ -101,6 +101,18 @@ public class JobTests
 		Play.Fight(0.25f);
 		Assert.Equal(0, GameVars.instance.weaponKind);
 		Assert.True(GameVars.instance.isUsingMainHandgun);
+
+		// A gun of 120 rounds or more that runs dry brings the next bonus weapon after 70 s.
+		GameVars.instance.REMOVE_INGAME_OBJECTS();
+		foreach (string spawner in new[] { "generateEnemies", "generateBigBoss", "generateEnemyKiller" }) GameVars.instance.CancelInvoke(spawner);
+		GameVars.instance.duterte.setWeaponPropertiesAndEquipWpn(17);
+		GameVars.instance.magazine = 0;
+		Play.Run(0.1f);
+		int bonuses = Play.Printed.Split("from Manager").Length;
+		Play.Run(60);
+		Assert.Equal(bonuses, Play.Printed.Split("from Manager").Length);
+		Play.Run(10);
+		Assert.Equal(bonuses + 1, Play.Printed.Split("from Manager").Length);
 		Assert.Equal(0, Host.exceptions);
 	}
 
@@ -222,11 +234,26 @@ public class JobTests
 		Assert.False(ronaldBato.instance.batoIsAttacking);
 		Assert.False(GameVars.instance.HELP_CALL_IS_ATTACKING);
 
+		// A game over while Bato waits for fewer than four enemies drops his retreat and its bomb;
+		// back at the menu, none comes.
+		Play.Do("tap ronaldBato attackNow");
+		Play.Run(1.5f);
+		for (int i = 0; i < 4; i++) Play.Enemy("enemyKiller", 12);
+		Play.Do("tap ronaldBato stopBato");
+		int bombs = Play.Active("timeBomb").Length;
+		Play.Do("tap GameVars callGameOver");
+		Play.Run(4);
+		Play.Do("tap GameVars restartGame");
+		Play.Run(1);
+		Assert.Equal(bombs, Play.Active("timeBomb").Length);
+		Play.StartRun();
+
 		Play.Enemy("enemyKiller", 6);
 		kills = GameVars.instance.kills;
 		Play.Do("tap GameVars USE_B2BOMBER");
 		Play.Fight(5);
 		Assert.True(GameVars.instance.kills > kills);
+
 		Assert.Equal(0, Host.exceptions);
 	}
 
@@ -257,6 +284,21 @@ public class JobTests
 		Assert.Equal(20, Manager.instance.TATAY_BADGE);
 		Play.Run(1);
 		Assert.True(Manager.instance.INAPP_SCREEN.activeSelf);
+
+		// A pick leaves the screen open while another helper is still affordable, and a Miriam
+		// bought for an earlier run counts as one of the two picks.
+		Play.Start(save);
+		foreach ((string pick, int badges, int miriamUsed) in new[] { ("BUY_MIRIAM_JUTSU", 40, 0), ("BUY_BATO_DELAROSA", 47, 0), ("BUY_CAYATANO_LASER", 40, 0), ("BUY_BATO_DELAROSA", 100, 1) })
+		{
+			Play.Do("off helpCallScreen");
+			SecurePrefs.SetInt("batoUsed" + GameVars.instance.saveFileName, 0);
+			SecurePrefs.SetInt("cayatanoUsed" + GameVars.instance.saveFileName, 0);
+			SecurePrefs.SetInt("miriamUsed" + GameVars.instance.saveFileName, miriamUsed);
+			Manager.instance.TATAY_BADGE = badges;
+			Play.Do("tap GameVars startNow");
+			Play.Do("tap helpCallScreen " + pick);
+			Assert.Equal(miriamUsed == 0, Manager.instance.helpCallScreenGameObj.activeSelf);
+		}
 		Assert.Equal(0, Host.exceptions);
 	}
 
