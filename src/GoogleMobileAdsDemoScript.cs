@@ -84,14 +84,16 @@ public void showBannerAds(){
    public  void RequestBanner()
     {
 
-         // Each call builds a new BannerView and overwrites the field. Show and Hide reach only
-         // the newest banner.
+         // Each call destroys the previous BannerView and builds a new one. Show and Hide reach
+         // only the newest banner.
          if (!Manager.instance.GAME_HAS_ADS)
     return;
 
         // IF TEST..
         string adUnitId = "YOUR_ADMOB_BANNER_AD_UNIT_ID";
 
+        if (bannerView != null)
+            bannerView.Destroy();
         // Create a smart banner at the bottom of the screen.
         bannerView = new BannerView(adUnitId, AdSize.SmartBanner, AdPosition.Bottom);
 
@@ -129,7 +131,7 @@ public void showBannerAds(){
 
     public void requestInterAds(){
 
-         // Each call builds a new InterstitialAd and overwrites the field. The handlers are
+         // Each call destroys the previous InterstitialAd and builds a new one. The handlers are
          // attached to the new instance only.
          if (!Manager.instance.GAME_HAS_ADS)
     return;
@@ -139,6 +141,8 @@ public void showBannerAds(){
 
       
         
+        if (interstitial != null)
+            interstitial.Destroy();
         // Initialize an InterstitialAd.
         interstitial = new InterstitialAd(adUnitId);
       

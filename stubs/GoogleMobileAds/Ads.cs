@@ -33,6 +33,7 @@ namespace GoogleMobileAds.Api
 	public class BannerView
 	{
 		readonly string unitId;
+		bool destroyed;
 
 		public event EventHandler<EventArgs> OnAdLoaded;
 		public event EventHandler<AdFailedToLoadEventArgs> OnAdFailedToLoad;
@@ -49,8 +50,9 @@ namespace GoogleMobileAds.Api
 			Show();
 		}
 
-		public void Show() { Console.WriteLine("ad: banner " + unitId); }
+		public void Show() { if (!destroyed) Console.WriteLine("ad: banner " + unitId); }
 		public void Hide() { }
+		public void Destroy() { destroyed = true; }
 	}
 
 	public class InterstitialAd
@@ -73,6 +75,8 @@ namespace GoogleMobileAds.Api
 		}
 
 		public bool IsLoaded() { return loaded; }
+
+		public void Destroy() { loaded = false; }
 
 		public void Show()
 		{
