@@ -746,9 +746,9 @@ public class GameVars : MonoBehaviour
             }
         }
 
-        // The upper bound is re-rolled on every loop test, so the actual count is not uniform
-        // between 1 and randomEnemies.
-        for (int i = 1; i <= lorravelTools.randomInt(1, randomEnemies); i++)
+        // The count is rolled once, uniform between 1 and randomEnemies.
+        int howManyEnemies = lorravelTools.randomInt(1, randomEnemies);
+        for (int i = 1; i <= howManyEnemies; i++)
         {
             // Each entry is a method name; delays of 0 to 1.55 s spread the batch out. An empty
             // ENEMY_ARRAY would make the index range 0..-1.
@@ -1987,9 +1987,7 @@ public class GameVars : MonoBehaviour
         float globalHeadDivider = (instance.duterte.gameObject.transform.position.x / 5.5f) * 1.2f * 0.77f;
         if (isLocal)
         {
-            // localPosition is read but position is written, so the two differ under a moved
-            // parent.
-            myTransform.position = new Vector2(myTransform.localPosition.x + (mainSpeed * instance.groundSpeed) * (globalHeadDivider + 1.5f), myTransform.localPosition.y);
+            myTransform.localPosition = new Vector2(myTransform.localPosition.x + (mainSpeed * instance.groundSpeed) * (globalHeadDivider + 1.5f), myTransform.localPosition.y);
         }
         else
         {

@@ -43,7 +43,7 @@ public class Jet : MonoBehaviour
 
     void Update()
     {
-        if (transform.position.x <= -12.5f)
+        if (transform.position.x <= -12.5f && !pabalikNa)
         {
 
             lorravelTools.setScaleX(this.gameObject, Mathf.Abs(this.gameObject.transform.localScale.x) * -1);

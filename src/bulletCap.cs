@@ -12,7 +12,9 @@ public class bulletCap : MonoBehaviour {
         // The sideways range spans negative to positive, so a cap can fly either left or right.
         rigidBody.AddForce(Vector2.up * lorravelTools.randomDecimal(1200f,2500f));
         rigidBody.AddForce(Vector2.left    * lorravelTools.randomDecimal(-1200f,1200f));
-        // Caps that never hit anything return to the pool after 12 s.
+        // Caps that never hit anything return to the pool after 12 s; a timer left from an earlier
+        // flight is dropped first.
+        CancelInvoke("balikSaPool");
         Invoke("balikSaPool" , 12f  );
 
         isDone = false;
