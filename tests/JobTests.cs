@@ -253,7 +253,6 @@ public class JobTests
 		Play.Do("tap GameVars USE_B2BOMBER");
 		Play.Fight(5);
 		Assert.True(GameVars.instance.kills > kills);
-
 		Assert.Equal(0, Host.exceptions);
 	}
 
