@@ -451,8 +451,8 @@ public class Enemy : MonoBehaviour
 		}
 		ObjectPool.instance.GetObjectForType(this.headName, true, new Vector2(this.headPnt.transform.position.x, this.headPnt.transform.position.y), 1, false, false);
 		SoundSystem.instance.playAudioClip(SoundSystem.instance.soundHeadshot, 1f, false);
-		// Reward drops: a 1-in-12 star whose last flag changes past 200–233 meters, plus separate
-		// extra rolls at 250, 500 and 650 meters. A deep run can drop several stars from one
+		// Reward drops: a 1-in-12 star that turns gold past 200–233 meters, plus separate gold
+		// rolls at 250, 500 and 650 meters. A deep run can drop several stars from one
 		// headshot.
 		if (lorravelTools.randomInt(1, 12) == 1)
 		{

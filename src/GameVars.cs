@@ -363,9 +363,8 @@ public class GameVars : MonoBehaviour
     }
 
     /// <summary>
-    /// Decides whether the next pooled star gets the last GetObjectForType flag set; the chance
-    /// rises with distance. Later checks only ever set the flag true, so each band adds another
-    /// roll.
+    /// Decides whether the next pooled star is a gold coin; the chance rises with distance. Later
+    /// checks only ever set the flag true, so each band adds another roll.
     /// </summary>
     public void genStar()
     {
@@ -374,14 +373,14 @@ public class GameVars : MonoBehaviour
             return;
         }
 
-        bool heyoffering = false;
+        bool isGoldCoin = false;
        
         // At 90 m one roll at 1 in 7; at 180 m a second roll at 1 in 5 is added, and so on.
         if (meters >= 90)
         {
             if (lorravelTools.randomInt(1, 7) == 1)
             {
-                heyoffering = true;
+                isGoldCoin = true;
             }
            
         }
@@ -389,7 +388,7 @@ public class GameVars : MonoBehaviour
         {
             if (lorravelTools.randomInt(1, 5) == 1)
             {
-                heyoffering = true;
+                isGoldCoin = true;
             }
              
         }
@@ -397,7 +396,7 @@ public class GameVars : MonoBehaviour
         {
             if (lorravelTools.randomInt(1, 2) == 1)
             {
-                heyoffering = true;
+                isGoldCoin = true;
             } 
         }
         // This band is inverted: 4 in 5 chance true.
@@ -405,17 +404,17 @@ public class GameVars : MonoBehaviour
         {
             if (lorravelTools.randomInt(1, 5) != 1)
             {
-                heyoffering = true;
+                isGoldCoin = true;
             } 
 
         }
         // From 900 m the flag is always set.
         if (meters >= 900)
         {
-            heyoffering = true;  
+            isGoldCoin = true;  
         }
 
-        if (heyoffering)
+        if (isGoldCoin)
         {
             ObjectPool.instance.GetObjectForType("star", true, new Vector2(12, -1.5f), 1, false, true);
         }else{
@@ -1554,10 +1553,10 @@ public class GameVars : MonoBehaviour
 
         SoundSystem.instance.chainsawGmObj.SetActive(false);
         CayatanoHulk.instance.cayatanoParent.SetActive(false);
-        GameObject[] chdb = GameObject.FindGameObjectsWithTag("dragonbull");
-        for (int i = 0; i <= chdb.Length - 1; i++)
+        GameObject[] dragonBalls = GameObject.FindGameObjectsWithTag("dragonbull");
+        for (int i = 0; i <= dragonBalls.Length - 1; i++)
         {
-            chdb[i].GetComponent<dragonball>().poolIt();
+            dragonBalls[i].GetComponent<dragonball>().poolIt();
         }
         Missions.instance.saveIncrementedProperties();
         adMob.showBannerAds();
@@ -1778,10 +1777,10 @@ public class GameVars : MonoBehaviour
         this.CancelInvoke("rattleNumberStats");
         this.CancelInvoke("rattleNumberSounds");
         lorravelTools.disableEnableColliders2D(false, background);
-        GameObject bulContainer = GameObject.FindGameObjectWithTag("bonusWeapon");
-        if (bulContainer)
+        GameObject bonusWeapon = GameObject.FindGameObjectWithTag("bonusWeapon");
+        if (bonusWeapon)
         {
-            bulContainer.GetComponent<BonusItem>().balikSaPool();
+            bonusWeapon.GetComponent<BonusItem>().balikSaPool();
         }
 
 
@@ -1895,25 +1894,25 @@ public class GameVars : MonoBehaviour
         bg.Play("bgVibrate");
              // Defense lasts longer with more enemies: 3.3 s for 0–1, 5 s default, 7.2 s from 5,
              // 8.7 s from 10, 10.25 s from 15.
-             float rsomDdyur = 5f;
+             float rashomonDuration = 5f;
         if (chEne.Length <= 1)
         {
-            rsomDdyur = 3.3f;
+            rashomonDuration = 3.3f;
         }
         if (chEne.Length >= 5)
         {
-            rsomDdyur = 7.2f;
+            rashomonDuration = 7.2f;
         }
         if (chEne.Length >= 10)
         {
-                        rsomDdyur = 8.7f;
+                        rashomonDuration = 8.7f;
         }
         if (chEne.Length >= 15)
         {
-            rsomDdyur = 10.25f;
+            rashomonDuration = 10.25f;
         }
         startCoolDownRashomon();
-        Invoke("stopRashomonDefense", rsomDdyur);
+        Invoke("stopRashomonDefense", rashomonDuration);
 
         if (isUsingMainHandgun)
         {
@@ -1959,9 +1958,9 @@ public class GameVars : MonoBehaviour
         }
         
         // Eleven smoke puffs, 0 to 0.015 s apart.
-        for (int lol = 0; lol <= 10; lol++)
+        for (int i = 0; i <= 10; i++)
         {
-            Invoke("genSmoke", lol * 0.0015f);
+            Invoke("genSmoke", i * 0.0015f);
         }
 
         

@@ -50,7 +50,7 @@ public class ObjectPool : MonoBehaviour {
 	
 	}
 	
-	public GameObject GetObjectForType(string objectType, bool onlyPooled = true,Vector2 lorravelVec2 = new Vector2(),int _i = 1,bool hasOwnPosition = false,bool isGoldCoin = false) {
+	public GameObject GetObjectForType(string objectType, bool onlyPooled = true,Vector2 lorravelVec2 = new Vector2(),int tagNumber = 1,bool hasOwnPosition = false,bool isGoldCoin = false) {
 		for (int i = 0; i < objectPrefabs.Length; i++) {
 			GameObject prefab = objectPrefabs[i];
 			if (prefab.name == objectType) {
@@ -68,10 +68,10 @@ public class ObjectPool : MonoBehaviour {
 					if (!(hasOwnPosition)){
 					lorravelTools.setGameObjectXY(pooledObject,lorravelVec2.x,lorravelVec2.y,false);
 					}
-					// _i = 1 leaves the tag unchanged. Any other value sets "bullet"+_i, and that
-					// tag stays on the object after pooling.
-					if (_i != 1){
-						pooledObject.tag = "bullet"+_i;
+					// tagNumber 1 leaves the tag unchanged. Any other value sets "bullet"+tagNumber, and
+					// that tag stays on the object after pooling.
+					if (tagNumber != 1){
+						pooledObject.tag = "bullet"+tagNumber;
 					}
 					
 					return pooledObject;

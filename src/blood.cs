@@ -77,13 +77,13 @@ public class blood : MonoBehaviour
 		// Roughly one drop in three leaves a floor stain.
 		if(lorravelTools.randomInt(1, 3) == 1)
 		{
-			GameObject[] cannonballs = GameObject.FindGameObjectsWithTag("bloodFloor");
+			GameObject[] bloodFloors = GameObject.FindGameObjectsWithTag("bloodFloor");
 			
 			
 
 			// Floor stains are capped at fewer than 5 active at once. Each check searches all
 			// objects by tag.
-			if(cannonballs.Length < 5)
+			if(bloodFloors.Length < 5)
 				ObjectPool.instance.GetObjectForType("bloodFloor", true,new Vector2( gameObject.transform.position.x, gameObject.transform.position.y));
 		}
 	}

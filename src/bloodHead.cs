@@ -54,10 +54,10 @@ public class bloodHead : MonoBehaviour
 	{
 		ObjectPool.instance.PoolObject(gameObject);
 
-		GameObject[] cannonballs = GameObject.FindGameObjectsWithTag("bloodFloor");
+		GameObject[] bloodFloors = GameObject.FindGameObjectsWithTag("bloodFloor");
 
 		// No new stain is made once 5 stains are active.
-		if(cannonballs.Length >= 5)
+		if(bloodFloors.Length >= 5)
 			return;
 
 		if(lorravelTools.randomInt(1, 2) == 1 && size >= 0.77f)

@@ -50,10 +50,10 @@ public class rocket : MonoBehaviour {
 		if(collision.gameObject.tag == "enemy")
 		{
 
-			Enemy eh = (Enemy)collision.gameObject.GetComponent("Enemy");
+			Enemy enemy = (Enemy)collision.gameObject.GetComponent("Enemy");
 			// Enemies that are already dead are passed through, so the rocket is not spent on a
 			// corpse.
-			if(!eh.isDead)
+			if(!enemy.isDead)
 			{
 				SoundSystem.instance.playAudioClip(SoundSystem.instance.explotion, 1f);
 				

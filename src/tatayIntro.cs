@@ -4,10 +4,10 @@ public class tatayIntro : MonoBehaviour {
 	public Animator character;
 	// Use this for initialization
 	void Start () {
-		float speed = 2.0f;
-		lorravelTools.tweenPosition(gameObject, speed, -0.2f,gameObject.transform.position.y, 0.12f, "none", true, false, "none");
+		float time = 2.0f;
+		lorravelTools.tweenPosition(gameObject, time, -0.2f,gameObject.transform.position.y, 0.12f, "none", true, false, "none");
 		// playAlong waits for the tween to finish, plus 0.33s.
-		Invoke("playAlong",speed + 0.33f);
+		Invoke("playAlong",time + 0.33f);
 		
 		
 	}
