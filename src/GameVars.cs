@@ -1773,7 +1773,7 @@ public class GameVars : MonoBehaviour
         notOnMainMenu = false;
         lorravelTools.setGameObjectY(duterte.gameObject, -100f);
         instance.stopGroundSpeed = false;
-        dimBoss.SetActive((false));
+        dimBoss.SetActive(false);
         this.CancelInvoke("rattleNumberStats");
         this.CancelInvoke("rattleNumberSounds");
         lorravelTools.disableEnableColliders2D(false, background);

@@ -173,10 +173,7 @@ public class GunSounds : MonoBehaviour
 
         if (ShopManager.instance.guns[GameVars.instance.weaponKind].wpnPntCap)
         {
-                Vector2 cupVect;
-                cupVect.x = ShopManager.instance.guns[GameVars.instance.weaponKind].wpnPntCap.transform.position.x;
-                cupVect.y = ShopManager.instance.guns[GameVars.instance.weaponKind].wpnPntCap.transform.position.y;
-                ObjectPool.instance.GetObjectForType(bulletOrShellPrefName, true, new Vector2(cupVect.x, cupVect.y), 1, false);
+                ObjectPool.instance.GetObjectForType(bulletOrShellPrefName, true, ShopManager.instance.guns[GameVars.instance.weaponKind].wpnPntCap.transform.position, 1, false);
             
         }
 

@@ -345,7 +345,7 @@ public class Manager : MonoBehaviour {
 			// Rashomon drain per frame is 0.00007 minus 0.000015 per past use, so it slows with
 			// use: usage 0 drains 0.00007, usage 2 drains 0.00004. From usage 5 on the value is
 			// zero or negative and the clock never reaches zero.
-			float cooldownSpeed =  0.00007f - ((float)uiRashomon.usage * 0.000015f);
+			float cooldownSpeed =  0.00007f - (uiRashomon.usage * 0.000015f);
 			if(uiRashomon.isFirstCooldown){
 				// The first Rashomon cooldown drains ten times faster than later ones.
 				uiRashomon.valClock -= (cooldownSpeed * 10f);
@@ -428,7 +428,7 @@ public class Manager : MonoBehaviour {
 				}
 				// The meter can fall below zero before this point. fillAmount clamps it to the 0
 				// to 1 range.
-				helpCallButtonUI[i].clockMeter.fillAmount =  helpCallButtonUI[i].meterValue;;
+				helpCallButtonUI[i].clockMeter.fillAmount =  helpCallButtonUI[i].meterValue;
 			}
 		}
 
