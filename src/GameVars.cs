@@ -251,7 +251,7 @@ public class GameVars : MonoBehaviour
         Invoke("disableLoadingScreen", 3.3f); 
         // The boss is switched on at 0.1 s and off again at 2 s; renaming either method breaks the
         // string-based Invoke silently.
-        Invoke("checkIfUnityEditor", 0.1f);
+        Invoke("enableBossAtFirst", 0.1f);
         Invoke("disableBossAtFirst", 2f);
     }
 
@@ -259,7 +259,7 @@ public class GameVars : MonoBehaviour
     {
         Manager.instance.bigBoss.SetActive(false); 
     }
-    public void checkIfUnityEditor()
+    public void enableBossAtFirst()
     {
         Manager.instance.bigBoss.SetActive(true);
     }
